@@ -13,7 +13,7 @@ namespace Launcher
 		/// <summary>
 		/// Xboxコントローラーボタン設定
 		/// </summary>
-		class BindingContent
+		internal class BindingContent
 		{
 			public string			m_DisplayName;
 			public Binding.GamePad	m_GamePad = Binding.GamePad.None;
@@ -23,12 +23,20 @@ namespace Launcher
 				m_GamePad	= gamePad;
 				m_DisplayName	= displayName;
 			}
+
+			/// <summary>
+			/// FormController lists these in its drop-downs by their translated name.
+			/// </summary>
+			public override string ToString()
+			{
+				return Translator.translate(m_DisplayName);
+			}
 		};
 
 		/// <summary>
 		/// Xboxコントローラーボタン設定リスト
 		/// </summary>
-		private static readonly List<BindingContent> m_BindingContents = new List<BindingContent>()
+		internal static readonly List<BindingContent> m_BindingContents = new List<BindingContent>()
 		{
 			new BindingContent(Binding.GamePad.A, "_Cancel_/_Avoid"),
 			new BindingContent(Binding.GamePad.B, "_Confirm"),

@@ -28,7 +28,12 @@ namespace Launcher
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new LauncherForm());
+			// The constructor closes, and so disposes, the form when Steam refuses; then nothing runs.
+			LauncherForm form = new LauncherForm();
+			if (!form.IsDisposed)
+			{
+				Application.Run(form);
+			}
 		}
 	}
 }

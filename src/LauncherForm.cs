@@ -207,13 +207,15 @@ namespace Launcher
 
         private void AddComboBoxEvent()
         {
-            // One user change can raise all three events, so the handler may run several times in
-            // a row. The handlers only copy the current selection, so repeats do no harm.
+            // One change can raise all four events, so the handler may run several times in a row.
+            // The handlers only copy the current selection, so repeats do no harm. A selection set
+            // in code raises SelectedIndexChanged, and under Mono not TextChanged.
             Action<ComboBox, Action<object, EventArgs>> funcAddEvent
                 = (box_, func) =>
                 {
                     box_.SelectionChangeCommitted += func.Invoke;
                     box_.TextChanged += func.Invoke;
+                    box_.SelectedIndexChanged += func.Invoke;
                     box_.DropDownClosed += func.Invoke;
                 };
 
@@ -285,9 +287,8 @@ namespace Launcher
                 box.Items.CopyTo(objects, 0);
                 box.Items.Clear();
                 box.Items.AddRange(objects);
-                // Restoring the index changes the box text, which can raise TextChanged. For the
-                // mode box that reruns its handler, which rebuilds the resolution list from the
-                // stored select index.
+                // Restoring the index raises SelectedIndexChanged. For the mode box that reruns its
+                // handler, which rebuilds the resolution list from the stored select index.
                 box.SelectedIndex = index;
             }
 
@@ -539,7 +540,8 @@ namespace Launcher
             else if (System.IO.File.Exists("..\\" + path))
             {
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
-                process.StartInfo.FileName = path;
+                // A full path, since Mono does not look for the file in WorkingDirectory.
+                process.StartInfo.FileName = System.IO.Path.GetFullPath("..\\" + path);
                 process.StartInfo.WorkingDirectory = "..\\.";
                 process.Start();
             }
