@@ -13,7 +13,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 case "${1:-}" in
 	test)
-		dotnet test Launcher.sln
+		dotnet test Launcher.sln --blame-hang-timeout 120s
 		;;
 	start)
 		dotnet build src/Launcher.csproj -v quiet -nologo

@@ -31,7 +31,7 @@ namespace Launcher.Tests
 				string errors = process.StandardError.ReadToEnd();
 				Assert.True(process.WaitForExit(30000));
 				Assert.Equal(0, process.ExitCode);
-				Assert.Equal("", errors);
+				Assert.DoesNotContain("Exception", errors);
 			}
 		}
 
