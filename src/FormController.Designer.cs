@@ -33,6 +33,7 @@ namespace Launcher
 			// tableLayoutPanel
 			// 
 			this.tableLayoutPanel.ColumnCount = 2;
+			this.tableLayoutPanel.RowCount = 10;
 			this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
 			this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
 			this.tableLayoutPanel.Location = new System.Drawing.Point(1, 8);

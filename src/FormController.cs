@@ -73,6 +73,7 @@ namespace Launcher
 				comboBox.Items.AddRange(m_Actions.ToArray());
 
 				m_ComboBoxes.Add(button.Item2, comboBox);
+				tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 10F));
 				tableLayoutPanel.Controls.Add(label);
 				tableLayoutPanel.Controls.Add(comboBox);
 			}

@@ -41,7 +41,7 @@ namespace Launcher
 			this.flowLayoutPanel.Location = new System.Drawing.Point(1, 24);
 			this.flowLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
 			this.flowLayoutPanel.Name = "flowLayoutPanel";
-			this.flowLayoutPanel.Size = new System.Drawing.Size(584, 505);
+			this.flowLayoutPanel.Size = new System.Drawing.Size(584, 510);
 			this.flowLayoutPanel.TabIndex = 4;
 			// 
 			// labelH1

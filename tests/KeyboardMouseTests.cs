@@ -41,7 +41,10 @@ namespace Launcher.Tests
 		{
 			FormKeyboardMouse form = Open();
 
-			Assert.Equal(25, Ui.Get<FlowLayoutPanel>(form, "flowLayoutPanel").Controls.Count);
+			FlowLayoutPanel panel = Ui.Get<FlowLayoutPanel>(form, "flowLayoutPanel");
+			Assert.Equal(25, panel.Controls.Count);
+			// Every row is in sight.
+			Assert.All(panel.Controls.Cast<Control>(), row => Assert.True(panel.ClientRectangle.Contains(row.Bounds)));
 			Assert.Equal(new[] { "Escape", "Mouse Right", "Space" }, Texts(form, Binding.GamePad.A));
 			Assert.Equal(new[] { "1", "Z", "-" }, Texts(form, Binding.GamePad.L1));
 			Assert.Equal(new[] { "L", "-", "-" }, Texts(form, Binding.GamePad.StickRR));

@@ -59,14 +59,14 @@ namespace Launcher.Tests
 		}
 
 		/// <summary>
-		/// Runs act on the first shown dialog of type T once it is open, from the dialog's own loop.
+		/// Runs act on the modal dialog of type T once it is open, from the dialog's own loop.
 		/// </summary>
 		public static void WhenOpen<T>(Action<T> act) where T : Form
 		{
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
 				if (dialog != null)
 				{
 					timer.Stop();
