@@ -59,8 +59,9 @@ namespace Launcher
 				val = Clamp<float>(val, -1f, 1f);
 				val = (val + 1f) / 2f;
 				// Floor rounds down, so a stored 0.5 on a 0..100 bar gives 75, and values between
-				// ticks snap to the lower tick.
-				int ivalue = (int)Math.Floor((val * range)) + m_SensitiveBar.Minimum;
+				// ticks snap to the lower tick. The small tolerance keeps a stored tick, such as -0.8
+				// on a 0..20 bar, from falling to the tick below through float rounding.
+				int ivalue = (int)Math.Floor((val * range) + 0.001f) + m_SensitiveBar.Minimum;
 				ivalue = Clamp<int>(ivalue, m_SensitiveBar.Minimum, m_SensitiveBar.Maximum);
 				m_SensitiveBar.Value = ivalue;
 			}

@@ -56,12 +56,20 @@ namespace Launcher.Tests
 		{
 			FormKeyboardMouse form = Open();
 
-			Capture(form, Binding.GamePad.StickRR, 1, d => Ui.Call(d, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.P)));
+			bool waitedForASide = false;
+			Capture(form, Binding.GamePad.StickRR, 1, d =>
+			{
+				// Shift with no side held down is not a binding.
+				Ui.Call(d, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.ShiftKey));
+				waitedForASide = d.Visible;
+				Ui.Call(d, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.P));
+			});
 			Capture(form, Binding.GamePad.DPadR, 1, d => Ui.Get<Button>(d, "buttonUnbind").PerformClick());
 			Capture(form, Binding.GamePad.StickRR, 2, d => Ui.Call(d, "OnMouseDown", new MouseEventArgs(MouseButtons.XButton1, 1, 10, 10, 0)));
 			// The slot's own binding is accepted again.
 			Capture(form, Binding.GamePad.DPadU, 1, d => Ui.Call(d, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120)));
 
+			Assert.True(waitedForASide);
 			Assert.Equal(new[] { "L", "P", "Mouse Button4" }, Texts(form, Binding.GamePad.StickRR));
 			Assert.Equal("-", Texts(form, Binding.GamePad.DPadR)[1]);
 			Assert.Equal("Mouse WheelUp", Texts(form, Binding.GamePad.DPadU)[1]);

@@ -113,7 +113,8 @@ namespace Launcher.Tests
 			info.m_SSAO = false;
 			info.m_ButtonPrompts = "Mouse / KB";
 			info.m_Mouse.m_MoveCameraWithMouse = false;
-			info.m_Mouse.m_Sensitivity = 0.5f;
+			// Bar tick 2 of 0..20, as a save of the launcher writes it.
+			info.m_Mouse.m_Sensitivity = -0.8f;
 			info.m_SkipLogos = true;
 			string json = info.GetSerialized();
 			Directory.CreateDirectory(LauncherForm.SettingsFilePath);
@@ -123,7 +124,7 @@ namespace Launcher.Tests
 			Resolution shown = mode == "WINDOWED" ? Resolution.GetFrom(info) : Resolution.GetFullFrom(info);
 			Assert.Equal(shown, Ui.Get<ComboBox>(form, "comboBoxResolution").SelectedItem);
 			Assert.Equal(new SimpleShadowResolution("Low"), Ui.Get<ComboBox>(form, "comboBoxShadows").SelectedItem);
-			Assert.Equal(15, Ui.Get<TrackBar>(form, "trackBarSensitivity").Value);
+			Assert.Equal(2, Ui.Get<TrackBar>(form, "trackBarSensitivity").Value);
 			Ui.Click(form, "buttonSaveQuit");
 
 			Assert.Equal(json, File.ReadAllText(LauncherForm.SettingsFileName));
