@@ -38,9 +38,11 @@ namespace Launcher
 		private string m_FilePath = Path.Combine(LauncherForm.SettingsFilePath, m_FileName);
 
 		/// <summary>
-		/// The actions the buttons carry, named as in FormKeyboardMouse, one list per row.
+		/// The actions the buttons carry, in row order, named as in FormKeyboardMouse. Every row's
+		/// drop-down lists them all.
 		/// </summary>
-		private List<FormKeyboardMouse.BindingContent> m_Actions = new List<FormKeyboardMouse.BindingContent>();
+		private static readonly List<FormKeyboardMouse.BindingContent> m_Actions = m_Buttons.ConvertAll(
+			button => FormKeyboardMouse.m_BindingContents.Find(c => c.m_GamePad == button.Item2));
 
 		/// <summary>
 		/// ボタンごとの選択ボックス
@@ -53,11 +55,6 @@ namespace Launcher
 		public FormController()
 		{
 			InitializeComponent();
-
-			foreach (var button in m_Buttons)
-			{
-				m_Actions.Add(FormKeyboardMouse.m_BindingContents.Find(c => c.m_GamePad == button.Item2));
-			}
 
 			// テーブルにボタンの行を登録
 			foreach (var button in m_Buttons)
