@@ -90,7 +90,8 @@ namespace Launcher
             if (bindingInput.m_Binding != null)
             {
                 SetBinding(indexSender, bindingInput.m_Binding);
-            }            
+            }
+            bindingInput.Dispose();
         }
         
         // 方法
@@ -142,12 +143,24 @@ namespace Launcher
 
         private void ButtonBind_MouseEnter(object sender, EventArgs e)
         {
-            ActionName.Font = new Font(ActionName.Font, FontStyle.Bold);
+            Font oldFont = ActionName.Font;
+            ActionName.Font = new Font(oldFont, FontStyle.Bold);
+            // The first font is the inherited one, not ours to dispose.
+            if (oldFont != Font)
+            {
+                oldFont.Dispose();
+            }
         }
 
         private void ButtonBind_MouseLeave(object sender, EventArgs e)
         {
-            ActionName.Font = new Font(ActionName.Font, FontStyle.Regular);
+            Font oldFont = ActionName.Font;
+            ActionName.Font = new Font(oldFont, FontStyle.Regular);
+            // The first font is the inherited one, not ours to dispose.
+            if (oldFont != Font)
+            {
+                oldFont.Dispose();
+            }
         }
     }
 }

@@ -810,7 +810,7 @@ namespace Launcher
                             {
                                 try
                                 {
-                                    var output_ = adapter.GetOutput(outputId);
+                                    using (var output_ = adapter.GetOutput(outputId))
                                     {
                                         output += string.Format("  output[{0}]:[{1}]\n", outputId, output_.Description.DeviceName);
                                         output += string.Format("    attach:{0}\n", output_.Description.IsAttachedToDesktop);
