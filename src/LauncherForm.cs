@@ -137,9 +137,8 @@ namespace Launcher
             m_MouseSettings.SetForms(checkBoxMoveCameraWithMouse, trackBarSensitivity);
 
             var rand = new System.Random();
-            // Next(22) yields 0 to 21, one index per entry in ImgList. Adding or removing an image
-            // means changing this bound too.
-            defaultImage = rand.Next(22);
+            // One index per entry in ImgList.
+            defaultImage = rand.Next(ImgList.Count);
             pictureBox2.Image = ImgList[defaultImage];
             // m_FullResolutions backs the list used when full screen is chosen, and m_Resolutions
             // the windowed one. Both are kept, so each mode remembers its own choice.
@@ -273,7 +272,7 @@ namespace Launcher
                 {
                     if (combo != comboBoxShadows && combo != comboBoxExpandType)
                     {
-                        boxes.Add(c as ComboBox);
+                        boxes.Add(combo);
                     }
                 }
             });
@@ -364,10 +363,8 @@ namespace Launcher
             {
                 // Both the windowed and the full-screen resolution are written, whatever mode is
                 // chosen. Each m_SelectIndex must be a valid index into its list.
-                Resolutions resolutions = m_Resolutions;
-                resolutions.GetResolutions()[resolutions.m_SelectIndex].SetTo(settingInfo);
-                Resolutions resolutions1 = m_FullResolutions;
-                resolutions1.GetResolutions()[resolutions1.m_SelectIndex].SetFullTo(settingInfo);
+                m_Resolutions.GetResolutions()[m_Resolutions.m_SelectIndex].SetTo(settingInfo);
+                m_FullResolutions.GetResolutions()[m_FullResolutions.m_SelectIndex].SetFullTo(settingInfo);
             }
 
             settingInfo.m_AntiAlias = (comboBoxMSAA.SelectedItem as SimpleMSAALevel).GetValue();
@@ -439,7 +436,7 @@ namespace Launcher
         {
             try
             {
-                if (((decimal)val >= numeric.Minimum) && ((decimal)val <= numeric.Maximum))
+                if ((val >= numeric.Minimum) && (val <= numeric.Maximum))
                 {
                     numeric.Value = val;
                 }
