@@ -19,10 +19,10 @@ namespace Launcher
 
 		public override bool Equals( object obj)
 		{
-			SimpleSelectionList self = obj as SimpleSelectionList;
-			if (self != null)
+			SimpleSelectionList other = obj as SimpleSelectionList;
+			if (other != null)
 			{
-				return (self.m_Name == m_Name) && (self.m_Value == m_Value);
+				return (other.m_Name == m_Name) && (other.m_Value == m_Value);
 			}
 			return false;
 		}
@@ -33,7 +33,7 @@ namespace Launcher
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return m_Value.GetHashCode(); ;
+			return m_Value.GetHashCode();
 		}
 
 		/// <summary>
@@ -86,10 +86,10 @@ namespace Launcher
 			List<T> list = new List<T>();
 			foreach (var content in contents)
 			{
-				T self = new T();
-				self.SetValue( content);
-				self.m_IsTranslation = translate;
-				list.Add(self);
+				T item = new T();
+				item.SetValue( content);
+				item.m_IsTranslation = translate;
+				list.Add(item);
 			}
 			return list;
 		}
