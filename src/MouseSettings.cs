@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom;
 using System.Windows.Forms;
 
 namespace Launcher
@@ -44,7 +43,7 @@ namespace Launcher
 			if (m_SensitiveBar != null)
 			{
 				float range = m_SensitiveBar.Maximum - m_SensitiveBar.Minimum;
-				val = (m_SensitiveBar.Value - m_SensitiveBar.Minimum) / (float)range;
+				val = (m_SensitiveBar.Value - m_SensitiveBar.Minimum) / range;
 				val = (val - 0.5f) * 2f;
 				val = Clamp<float>(val, -1f, 1f);
 			}

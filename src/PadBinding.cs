@@ -46,8 +46,7 @@ namespace Launcher
 
 		public static PadBindings GetPadBindings( string json)
 		{
-			PadBindings info = JsonConvert.DeserializeObject<PadBindings>( json);
-			return info;
+			return JsonConvert.DeserializeObject<PadBindings>( json);
 		}
 	}
 }

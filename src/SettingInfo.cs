@@ -104,8 +104,7 @@ namespace Launcher
 
 		public static SettingInfo Parse(string json)
 		{
-			SettingInfo info = JsonConvert.DeserializeObject<SettingInfo>(json);
-			return info;
+			return JsonConvert.DeserializeObject<SettingInfo>(json);
 		}
 
 	}

@@ -159,9 +159,6 @@ namespace Launcher
                 Thread.CurrentThread.CurrentCulture = newCultureInfo;
                 Thread.CurrentThread.CurrentUICulture = newCultureInfo;
 
-                //UIカルチャを取得
-                string uiculture = CultureInfo.CurrentUICulture.Name;
-
                 foreach (string key in m_LabelTable)
                 {
                     try
