@@ -127,7 +127,7 @@ namespace Launcher
             // stops them being used for focus navigation.
             if (
                 (key == Keys.Tab) ||
-                ((int)key >= (int)Keys.Left) && ((int)key <= (int)Keys.Down)
+                (key >= Keys.Left) && (key <= Keys.Down)
                 )
             {
                 // Receive Tab and arrow keys as input keys
