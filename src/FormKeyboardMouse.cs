@@ -282,7 +282,7 @@ namespace Launcher
 				string name = binding.SetGamePad(bindingControl.GamePad).GetName();
 				
 				// キーバインドのボタン分登録
-				for (int i = 0; i < 3; ++i)
+				for (int i = 0; i < BindingControl.MAPPING_NUM; ++i)
 				{
 					// All three slots are written for every action, so the file holds three
 					// entries per action in slot order. Loading relies on that order to rebuild
@@ -419,7 +419,7 @@ namespace Launcher
 				BindingControl bindingControl = m_BindingControls[bindingContent.m_GamePad];
 
 				// キーバインドのボタン分ループ
-				for (int i = 0; i < 3; ++i)
+				for (int i = 0; i < BindingControl.MAPPING_NUM; ++i)
 				{
 					// 一緒だったらtrue
 					if (bindingControl.GetBinding(i).Equals(bind))
