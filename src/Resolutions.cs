@@ -273,7 +273,7 @@ namespace Launcher
 			if (is_full)
 			{
 				DEVMODE devMode = new DEVMODE();
-				int dwDisplay = 0;
+				int modeNum = 0;
 
 				// Mode indices start at 0 and are walked until the call fails. A null device name
 				// means the current display device.
@@ -285,7 +285,7 @@ namespace Launcher
 					// struct size.
 					devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
 
-					bool ret = EnumDisplaySettings(null, dwDisplay, ref devMode);
+					bool ret = EnumDisplaySettings(null, modeNum, ref devMode);
 					if (!ret)
 						break;
 
@@ -299,7 +299,7 @@ namespace Launcher
 					// resolutions.
 					if (devMode.dmBitsPerPel != 32)
 					{
-						++dwDisplay;
+						++modeNum;
 						continue;
 					}
 
@@ -311,7 +311,7 @@ namespace Launcher
 						m_Resolutions.Add(resolution);
 					}
 
-					++dwDisplay;
+					++modeNum;
 				}
 
 
