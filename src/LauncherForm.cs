@@ -375,13 +375,13 @@ namespace Launcher
             settingInfo.m_Mouse = m_MouseSettings.GetMouseInfo();
             settingInfo.m_SkipLogos = checkBoxSkipLogos.Checked;
 
-            string string_val = settingInfo.GetSerialized();
+            string json = settingInfo.GetSerialized();
 
             // The StreamWriter overwrites any existing file and writes UTF-8 without a byte order
             // mark.
             using (var sw = new StreamWriter(SettingsFileName))
             {
-                sw.Write(string_val);
+                sw.Write(json);
             }
         }
 
