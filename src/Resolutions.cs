@@ -452,8 +452,7 @@ namespace Launcher
 			}
 			if (hz > 0)
 			{
-				Resolution temp = new Resolution(width, height, hz);
-				SetSelectResolution(temp);
+				SetSelectResolution(new Resolution(width, height, hz));
 				return true;
 			}
 			return false;
